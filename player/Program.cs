@@ -16,10 +16,11 @@ public static class Program
         Run(Console.In, Console.Out, prefs);
     }
 
-    public static void Run(TextReader input, TextWriter output, string prefsPath)
+    /// <summary>Runs the commands from the start screen (the game's is 0).</summary>
+    public static void Run(TextReader input, TextWriter output, string prefsPath, int screen = 0)
     {
         Engine.Out = output;
-        Engine.Start(prefsPath, Scenes.Build);
+        Engine.Start(prefsPath, Scenes.Build, screen);
         string line;
         while (!Engine.Quit && (line = input.ReadLine()) != null)
         {

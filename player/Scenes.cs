@@ -24,7 +24,45 @@ public static class Scenes
         return go;
     }
 
+    /// <summary>A held control: down when pressed, up when let go.</summary>
+    static GameObject Hold(string name, Component target, string down, string up, float x, float y)
+    {
+        GameObject go = Make(name, x, y);
+        tk2dButton button = go.AddComponent<tk2dButton>();
+        button.target = target.gameObject;
+        button.pressMessage = down;
+        button.releaseMessage = up;
+        return go;
+    }
+
+    /// <summary>The Next button, off screen until the screen's task is done.</summary>
+    static void Next(Component script, float x = 10) => Tap("Next", script, "play", x);
+
+    /// <summary>Turns the object's component of that type off, as the scene starts it.</summary>
+    static GameObject Off<T>(GameObject go) where T : Behaviour
+    {
+        go.GetComponent<T>().enabled = false;
+        return go;
+    }
+
+    /// <summary>An Animator, off, whose 3 s clip ends by sending endEvent to the script.</summary>
+    static void Clip(string name, Component script, string endEvent)
+    {
+        Animator animator = Make(name).AddComponent<Animator>();
+        animator.enabled = false;
+        animator.length = 3;
+        animator.endEvent = endEvent;
+        animator.eventTarget = script.gameObject;
+    }
+
     static T Script<T>(string name) where T : MonoBehaviour => Make(name).AddComponent<T>();
+
+    static GameObject Tagged(string name, string tag)
+    {
+        GameObject go = Make(name);
+        go.tag = tag;
+        return go;
+    }
 
     public static void Build(int screen)
     {
@@ -63,6 +101,93 @@ public static class Scenes
             case 2:
                 Script<LoadingScene>("LoadingScene");
                 Make("front-bar").transform.localScale = new Vector3(0, 1, 1);
+                break;
+            case 3:
+                DiggingScene digging = Script<DiggingScene>("DiggingScene");
+                for (int i = 0; i <= 14; i++)
+                {
+                    digging.dirt.Add(Off<SpriteRenderer>(Make("dirt (" + i + ")")));
+                    if (i == 14) break;
+                    GameObject mud = Off<MeshRenderer>(Tagged("mud (" + i + ")", "dot"));
+                    mud.GetComponent<BoxCollider>().enabled = i == 0;
+                    digging.mud.Add(mud);
+                }
+                GameObject tool = Make("GameObject");
+                tool.AddComponent<Drag>();
+                Make("pos", parent: tool).AddComponent<colliderscript>();
+                Next(digging);
+                break;
+            case 4:
+                Ploughingscene plough = Script<Ploughingscene>("Ploughingscene");
+                Hold("Go", plough, "moveCar_down", "moveCar_up", -5, -3);
+                Off<tk2dButton>(Hold("Go1", plough, "moveCar_down1", "moveCar_up1", 5, -3));
+                Clip("truckone", plough, "afteranim1");
+                Clip("trucktwo", plough, "afteranim2");
+                Next(plough);
+                break;
+            case 5:
+                Sowingseed sowing = Script<Sowingseed>("Sowingseed");
+                Make("Seed Sack", -10).AddComponent<Drag1>();
+                Make("seedpart").AddComponent<colliderscript>();
+                for (int i = 0; i <= 6; i++)
+                {
+                    Off<SpriteRenderer>(Tagged("seed (" + i + ")", "seed"));
+                    Make("Maize Plant (" + i + ")").transform.localScale = new Vector3(0, 0, 0);
+                }
+                GameObject sprinkler = Make("Water Sprinkler", 10);
+                sprinkler.AddComponent<Drag1>();
+                Make("watercollide", parent: sprinkler).AddComponent<colliderscript>();
+                Next(sowing);
+                break;
+            case 6:
+                WeedScene weeds = Script<WeedScene>("WeedScene");
+                weeds.popup = Make("popup");
+                weeds.popup.SetActive(false);
+                GameObject cutter = Make("cutter", -10);
+                cutter.AddComponent<Drag1>();
+                Make("cuttercollide", parent: cutter).AddComponent<colliderscript>();
+                for (int i = 0; i <= 3; i++) Tagged("Weeds (" + i + ")", "weed");
+                Next(weeds);
+                break;
+            case 7:
+                MaizeCollection collection = Script<MaizeCollection>("MaizeCollection");
+                GameObject basket = Make("basket");
+                basket.AddComponent<Drag1>();
+                basket.AddComponent<colliderscript>();
+                for (int i = 0; i <= 26; i++)
+                {
+                    Make(i % 3 + 1 + " (" + i / 3 + ")");
+                    Off<SpriteRenderer>(Make("Corn (" + i + ")"));
+                }
+                Next(collection);
+                break;
+            case 8:
+                Loadmaize loading = Script<Loadmaize>("Loadmaize");
+                Make("basket").AddComponent<Drag1>();
+                Make("basketcollide").AddComponent<colliderscript>();
+                GameObject shovel = Make("Shovel", -10);
+                shovel.AddComponent<Drag1>();
+                Make("shovelcollide", parent: shovel).AddComponent<colliderscript>();
+                Off<BoxCollider>(Make("maize"));
+                Off<BoxCollider>(Make("Truck"));
+                Off<SpriteRenderer>(Make("Mergedcorn"));
+                for (int i = 1; i <= 9; i++) Off<SpriteRenderer>(Make("maize" + i));
+                Next(loading);
+                break;
+            case 9:
+                DeliveryScene delivery = Script<DeliveryScene>("DeliveryScene");
+                delivery.bg = Make("bg");
+                delivery.btn = Make("btn");
+                delivery.btn.SetActive(false);
+                ShowImage promo = Script<ShowImage>("Canvas (1)");
+                promo.imageToDisplay = Make("promo", -11112.95f, 0, promo.gameObject);
+                Make("image", parent: promo.imageToDisplay).AddComponent<UnityEngine.UI.Image>();
+                Tap("cross", promo, "crossbutton", 2, 2, parent: promo.imageToDisplay);
+                Tap("install", promo, "addbutton", 0, -2, parent: promo.imageToDisplay);
+                Tap("Forward", delivery, "oncardown", 5, -3);
+                Off<SpriteRenderer>(Off<tk2dButton>(Tap("Brake", delivery, "oncarup", -5, -3)));
+                Tap("replay", delivery, "onreplay", 10);
+                Next(delivery);
                 break;
         }
     }

@@ -48,9 +48,9 @@ namespace Stubs
 
         public static bool Quit => quit;
 
-        /// <summary>Starts afresh: prefs from the file (none: in memory), screen 0 built by the host,
+        /// <summary>Starts afresh: prefs from the file (none: in memory), the screen built by the host,
         /// and its first frame run.</summary>
-        public static void Start(string prefsPath, Action<int> build)
+        public static void Start(string prefsPath, Action<int> build, int screen)
         {
             objects.Clear(); doomed.Clear(); routines.Clear(); tweens.Clear();
             Input.keys.Clear();
@@ -60,7 +60,7 @@ namespace Stubs
             EasyMobile.RuntimeManager.initialized = false;
             UnityEngine.Advertisements.Advertisement.ready = false;
             buildScreen = build;
-            pendingScreen = 0;
+            pendingScreen = screen;
             EndFrame();
             Frame();
         }

@@ -9,14 +9,14 @@ using Xunit;
 /// <summary>Starts the player afresh, as a new process would, and feeds it commands.</summary>
 static class Run
 {
-    public static string Player(string commands, string prefsPath = null)
+    public static string Player(string commands, string prefsPath = null, int screen = 0)
     {
         foreach (FieldInfo field in typeof(GameManager).Assembly.GetTypes()
                      .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                      .Where(f => !f.IsLiteral && !f.IsInitOnly))
             field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
         var output = new StringWriter();
-        Program.Run(new StringReader(commands), output, prefsPath);
+        Program.Run(new StringReader(commands), output, prefsPath, screen);
         return output.ToString();
     }
 

@@ -55,6 +55,15 @@ public static class Scenes
         animator.eventTarget = script.gameObject;
     }
 
+    /// <summary>The three taps or handles of the washing and drying screens.</summary>
+    static void Handles(MonoBehaviour script)
+    {
+        Tap("Handleoff", script, "onhandle1", -4, 2);
+        Tap("Handleoff1", script, "onhandle2", 0, 2);
+        Tap("Handleoff2", script, "onhandle3", 4, 2);
+        Next(script);
+    }
+
     static T Script<T>(string name) where T : MonoBehaviour => Make(name).AddComponent<T>();
 
     static GameObject Tagged(string name, string tag)
@@ -188,6 +197,42 @@ public static class Scenes
                 Off<SpriteRenderer>(Off<tk2dButton>(Tap("Brake", delivery, "oncarup", -5, -3)));
                 Tap("replay", delivery, "onreplay", 10);
                 Next(delivery);
+                break;
+            case 10:
+                Script<corncobcover>("corncobcover");
+                GameObject cob = Make("Corn Cub");
+                cob.AddComponent<Drag2>();
+                Make("Left", parent: cob);
+                Make("Right", parent: cob);
+                Make("Arrow", 0, 2).AddComponent<DownArrowEffect>();
+                break;
+            case 11:
+                Washingcorn washing = Script<Washingcorn>("Washingcorn");
+                washing.on = new Sprite { name = "on" };
+                washing.off = new Sprite { name = "off" };
+                Handles(washing);
+                break;
+            case 12:
+                Handles(Script<DryingScene>("DryingScene"));
+                break;
+            case 13:
+                Next(Script<DropingScene>("DropingScene"));
+                break;
+            case 14:
+                Popcornmaking popcorn = Script<Popcornmaking>("Popcornmaking");
+                popcorn.transform.localPosition = new Vector3(5, 0, 0);
+                GameObject spoon = Make("spoon", -2, 0, popcorn.gameObject);
+                spoon.AddComponent<Drag1>();
+                Make("spooncollide", parent: spoon).AddComponent<colliderscript1>();
+                Make("Corn Sack", -1, -2);
+                Off<BoxCollider>(Make("tub", -8, 0, popcorn.gameObject));
+                Make("Corn layer").transform.localScale = new Vector3(1, 0, 1);
+                Off<tk2dButton>(Tap("btn", popcorn, "onbtn", 0, -3));
+                Off<tk2dButton>(Tap("Cap", popcorn, "oncap", -2, 0, parent: popcorn.gameObject));
+                Off<tk2dButton>(Tap("Caramel", popcorn, "oncont1", 9, -3));
+                Off<tk2dButton>(Tap("salt", popcorn, "oncont2", 11, -3));
+                Off<tk2dButton>(Tap("cheese", popcorn, "oncont3", 13, -3));
+                Next(popcorn, 20);
                 break;
         }
     }

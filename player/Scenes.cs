@@ -64,6 +64,14 @@ public static class Scenes
         Next(script);
     }
 
+    /// <summary>Blank sprites named "name 1" to "name count", for the design screen's choices.</summary>
+    static Sprite[] Sprites(string name, int count)
+    {
+        var sprites = new Sprite[count];
+        for (int i = 0; i < count; i++) sprites[i] = new Sprite { name = name + " " + (i + 1) };
+        return sprites;
+    }
+
     static T Script<T>(string name) where T : MonoBehaviour => Make(name).AddComponent<T>();
 
     static GameObject Tagged(string name, string tag)
@@ -233,6 +241,57 @@ public static class Scenes
                 Off<tk2dButton>(Tap("salt", popcorn, "oncont2", 11, -3));
                 Off<tk2dButton>(Tap("cheese", popcorn, "oncont3", 13, -3));
                 Next(popcorn, 20);
+                break;
+            case 15:
+                Designpack design = Script<Designpack>("Designpack");
+                design.packet = Sprites("packet", 3);
+                design.colors = Sprites("color", 9);
+                design.flavour = Sprites("flavour", 3);
+                design.label = Sprites("label", 3);
+                design.minibg = Make("minibg");
+                design.minibg.SetActive(false);
+                Tap("Packet", design, "onpacket", -6, -3);
+                Off<tk2dButton>(Tap("Colors", design, "oncolor", -3, -3));
+                Tap("Label", design, "onlabel", 0, -3);
+                Tap("Flavour", design, "onflavour", 3, -3);
+                Off<tk2dButton>(Tap("Go", design, "onnext", 6, -3));
+                Next(design);
+                break;
+            case 16:
+                Packingpacket packing = Script<Packingpacket>("Packingpacket");
+                Off<tk2dButton>(Tap("btn", packing, "onbtn", 0, -3));
+                Next(packing);
+                break;
+            case 17:
+                packingboxes boxes = Script<packingboxes>("packingboxes");
+                foreach (string colour in new[] { "Red", "Blue", "yellow" })
+                {
+                    Make(colour).AddComponent<colliderscript1>();
+                    for (int i = 0; i <= 2; i++) Tagged(colour.ToLower() + "pack (" + i + ")", colour.ToLower() + "pack").AddComponent<Drag1>();
+                }
+                Next(boxes);
+                break;
+            case 18:
+                Deliverboxes trucking = Script<Deliverboxes>("Deliverboxes");
+                trucking.bg = Make("bg");
+                Make("Back Gate").AddComponent<colliderscript1>();
+                for (int i = 0; i <= 2; i++) Tagged("box (" + i + ")", "box").AddComponent<Drag1>();
+                Off<SpriteRenderer>(Off<tk2dButton>(Hold("Go", trucking, "oncardown", "oncarup", 5, -3)));
+                Next(trucking);
+                break;
+            case 19:
+                supermarket shop = Script<supermarket>("supermarket");
+                foreach (string rack in new[] { "rack", "rack1", "rack2" }) Make(rack).AddComponent<colliderscript1>();
+                foreach (string colour in new[] { "blue", "yellow", "red" })
+                    for (int i = 1; i <= 6; i++)
+                    {
+                        GameObject packet = Make("packet" + colour + "b" + i);
+                        packet.AddComponent<Drag1>();
+                        packet.GetComponent<BoxCollider>().enabled = i == 1;
+                    }
+                Tap("Rate us", shop, "rateus", 10, 2);
+                Tap("Replay", shop, "onreplay", 10, -2);
+                Next(shop);
                 break;
         }
     }

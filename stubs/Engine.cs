@@ -125,6 +125,7 @@ namespace Stubs
             foreach (Transform child in go.transform.children.ToList()) Remove(child.gameObject);
             go.destroyed = true;
             foreach (Component c in go.components) c.destroyed = true;
+            foreach (AudioSource sound in go.components.OfType<AudioSource>()) sound.Stop();
             go.transform.parent = null;
             objects.Remove(go);
             if (held == go) held = null;

@@ -1,11 +1,10 @@
 using System.IO;
 using System.Linq;
 using Xunit;
+using static Run;
 
 public class Level1Tests
 {
-    static string Each(int count, System.Func<int, string> commands) => string.Concat(Enumerable.Range(0, count).Select(commands));
-
     [Fact]
     public void DiggingFourteenHolesSendsTheToolAwayAndNextToPloughing()
     {

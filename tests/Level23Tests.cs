@@ -1,12 +1,11 @@
 using System.IO;
 using System.Linq;
 using Xunit;
+using static Run;
 
 public class Level23Tests
 {
     const string SwipeDown = "press \"Corn Cub\" 0 1\nmove 0 0.5\nrelease 0 0\n";
-
-    static string Each(int count, System.Func<int, string> commands) => string.Concat(Enumerable.Range(0, count).Select(commands));
 
     [Fact]
     public void StrippingTheCobTakesEightDownwardSwipesThenWashing()

@@ -9,16 +9,20 @@ using Xunit;
 /// <summary>Starts the player afresh, as a new process would, and feeds it commands.</summary>
 static class Run
 {
-    public static string Player(string commands, string prefsPath = null, int screen = 0)
+    public static string Player(string commands, string prefsPath = null, int screen = 0, Action setup = null)
     {
         foreach (FieldInfo field in typeof(GameManager).Assembly.GetTypes()
                      .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                      .Where(f => !f.IsLiteral && !f.IsInitOnly))
             field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+        setup?.Invoke();
         var output = new StringWriter();
         Program.Run(new StringReader(commands), output, prefsPath, screen);
         return output.ToString();
     }
+
+    /// <summary>The commands for each of 0 to count - 1, one after the other.</summary>
+    public static string Each(int count, Func<int, string> commands) => string.Concat(Enumerable.Range(0, count).Select(commands));
 
     /// <summary>How many lines hold the text.</summary>
     public static int Count(this string output, string text) =>

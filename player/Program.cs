@@ -58,6 +58,7 @@ public static class Program
         }
         if (verb == "key")
         {
+            if (words[1] != "escape") return "unknown key " + words[1];
             Engine.Key(KeyCode.Escape);
             Engine.Frame();
             return null;

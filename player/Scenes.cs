@@ -27,9 +27,8 @@ public static class Scenes
     /// <summary>A held control: down when pressed, up when let go.</summary>
     static GameObject Hold(string name, Component target, string down, string up, float x, float y)
     {
-        GameObject go = Make(name, x, y);
-        tk2dButton button = go.AddComponent<tk2dButton>();
-        button.target = target.gameObject;
+        GameObject go = Tap(name, target, null, x, y);
+        tk2dButton button = go.GetComponent<tk2dButton>();
         button.pressMessage = down;
         button.releaseMessage = up;
         return go;

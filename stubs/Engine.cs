@@ -186,7 +186,7 @@ namespace Stubs
                 if (current is IEnumerator nested) { r.stack.Push(nested); continue; }
                 r.frame = frame;
                 r.wakeAt = current is WaitForSeconds w ? Time.time + w.seconds : 0;
-                routines.Add(r);
+                if (r.owner.gameObject.activeInHierarchy) routines.Add(r);
                 return;
             }
         }

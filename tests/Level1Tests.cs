@@ -1,4 +1,3 @@
-using System.IO;
 using Xunit;
 using static Run;
 
@@ -101,13 +100,11 @@ public class Level1Tests
     [Fact]
     public void DeliveringWithTheBrakeInTimeUnlocksLevelTwo()
     {
-        string prefs = Path.GetTempFileName();
-        string output = Run.Player("tap Forward\nwait 1\ntap Brake\nwait 2.1\nlook Next\ntap Next\nwait 0.1\n", prefs, 9);
+        string output = Run.Player("tap Forward\nwait 1\ntap Brake\nwait 2.1\nlook Next\ntap Next\nwait 0.1\n", 9, out string prefs);
         Assert.Contains("analytics Ad is not come", output);
         Assert.Contains("Next: active, at (3.76, 0, 0)", output);
         Assert.Contains("screen 1 loaded", output);
-        Assert.Equal("Level2Lock=1", File.ReadAllText(prefs).Trim());
-        File.Delete(prefs);
+        Assert.Equal("Level2Lock=1", prefs);
     }
 
     [Fact]

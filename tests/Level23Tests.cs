@@ -1,4 +1,3 @@
-using System.IO;
 using Xunit;
 using static Run;
 
@@ -71,28 +70,24 @@ public class Level23Tests
     [Fact]
     public void DroppingStopsTheBeltAfterTwentySecondsAndUnlocksLevelThree()
     {
-        string prefs = Path.GetTempFileName();
-        string output = Run.Player("wait 19.9\nlook Next\nwait 1.2\ntap Next\nwait 0.1\n", prefs, 13);
+        string output = Run.Player("wait 19.9\nlook Next\nwait 1.2\ntap Next\nwait 0.1\n", 13, out string prefs);
         Assert.Contains("Next: active, at (10, 0, 0)", output);
         Assert.InRange(output.At("sound TaskSound plays"), 20f, 20.1f);
         Assert.Contains("screen 1 loaded", output);
-        Assert.Equal("Level3Lock=1", File.ReadAllText(prefs).Trim());
-        File.Delete(prefs);
+        Assert.Equal("Level3Lock=1", prefs);
     }
 
     [Fact]
     public void PopcornFromFourScoopsThroughThePoppingToTheToppingsUnlocksLevelFour()
     {
-        string prefs = Path.GetTempFileName();
         string output = Run.Player(Each(4, i => "touch spooncollide \"Corn Sack\"\ntouch spooncollide tub\nwait 4.6\n")
-            + "look \"Corn layer\"\ntap btn\nwait 3.1\ntap Cap\nwait 23.1\ntap Caramel\ntap salt\ntap cheese\nwait 1.1\nlook Next\ntap Next\nwait 0.1\n", prefs, 14);
+            + "look \"Corn layer\"\ntap btn\nwait 3.1\ntap Cap\nwait 23.1\ntap Caramel\ntap salt\ntap cheese\nwait 1.1\nlook Next\ntap Next\nwait 0.1\n", 14, out string prefs);
         Assert.Contains("Corn layer: active, at (0, 0, 0), scale (1, 1, 1)", output);
         Assert.Contains("particles popcornpart play", output);
         Assert.Contains("particles popcornpart2 play", output);
         Assert.Contains("Next: active, at (14.17, 0, 0)", output);
         Assert.Contains("screen 1 loaded", output);
-        Assert.Equal("Level4Lock=1", File.ReadAllText(prefs).Trim());
-        File.Delete(prefs);
+        Assert.Equal("Level4Lock=1", prefs);
     }
 
     [Fact]

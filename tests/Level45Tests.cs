@@ -51,13 +51,11 @@ public class Level45Tests
     [Fact]
     public void BoxingNinePacketsByColourUnlocksLevelFive()
     {
-        string prefs = Path.GetTempFileName();
         string output = Run.Player(string.Concat(new[] { "Red", "Blue", "yellow" }.Select(c => Each(3, i => "touch " + c + " \"" + c.ToLower() + "pack (" + i + ")\"\n") + "wait 1.1\n"))
-            + "wait 1\nlook rpack\nlook bpack\nlook ypack\nlook Red\ntap Next\nwait 0.1\n", prefs, 17);
+            + "wait 1\nlook rpack\nlook bpack\nlook ypack\nlook Red\ntap Next\nwait 0.1\n", 17, out string prefs);
         Assert.Matches(@"rpack: active, at \(6.95, 0, 0\).*\s+bpack: active, at \(6.95, 0, 0\).*\s+ypack: active, at \(6.95, 0, 0\).*\s+Red: inactive", output);
         Assert.Contains("screen 1 loaded", output);
-        Assert.Equal("Level5Lock=1", File.ReadAllText(prefs).Trim());
-        File.Delete(prefs);
+        Assert.Equal("Level5Lock=1", prefs);
     }
 
     [Fact]

@@ -21,6 +21,16 @@ static class Run
         return output.ToString();
     }
 
+    /// <summary>Runs from the screen with a new prefs file, and gives what the file then holds.</summary>
+    public static string Player(string commands, int screen, out string prefs)
+    {
+        string path = Path.GetTempFileName();
+        string output = Player(commands, path, screen);
+        prefs = File.ReadAllText(path).Trim();
+        File.Delete(path);
+        return output;
+    }
+
     /// <summary>The commands for each of 0 to count - 1, one after the other.</summary>
     public static string Each(int count, Func<int, string> commands) => string.Concat(Enumerable.Range(0, count).Select(commands));
 

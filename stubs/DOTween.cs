@@ -34,14 +34,14 @@ namespace DG.Tweening
         {
             Vector3 from = default;
             return Start(transform, duration, () => from = transform.localPosition,
-                f => transform.localPosition = new Vector3(from.x + (endValue - from.x) * f, from.y, from.z));
+                f => transform.localPosition = Tween.Lerp(from, new Vector3(endValue, from.y, from.z), f));
         }
 
         public static Tweener DOLocalMove(this Transform transform, Vector3 endValue, float duration, bool snapping = false)
         {
             Vector3 from = default;
             return Start(transform, duration, () => from = transform.localPosition,
-                f => transform.localPosition = from + new Vector3((endValue.x - from.x) * f, (endValue.y - from.y) * f, (endValue.z - from.z) * f));
+                f => transform.localPosition = Tween.Lerp(from, endValue, f));
         }
 
         static Tweener Start(Transform transform, float duration, System.Action begin, System.Action<float> apply)

@@ -30,6 +30,10 @@ namespace Stubs
         internal bool begun, loop, pingPong;
         internal Action begin, done;
         internal Action<float> apply;
+
+        /// <summary>The point a fraction f of the way from a to b.</summary>
+        internal static Vector3 Lerp(Vector3 a, Vector3 b, float f) =>
+            new Vector3(a.x + (b.x - a.x) * f, a.y + (b.y - a.y) * f, a.z + (b.z - a.z) * f);
     }
 
     public static class Engine

@@ -66,7 +66,7 @@ public class iTween
             Vector3 d = to - from;
             if (args["speed"] != null) tween.duration = (float)Math.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z) / Number(args["speed"]);
         };
-        tween.apply = f => set(new Vector3(from.x + (to.x - from.x) * f, from.y + (to.y - from.y) * f, from.z + (to.z - from.z) * f));
+        tween.apply = f => set(Tween.Lerp(from, to, f));
         if (args["oncomplete"] is string message && message.Length > 0)
             tween.done = () => Engine.Send(args["oncompletetarget"] as GameObject ?? target, message, null, false);
         Engine.AddTween(tween);

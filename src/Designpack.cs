@@ -35,8 +35,7 @@ public class Designpack : MonoBehaviour
         GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
         GameManager.Instance.ctr++;
         GameObject.Find("Colors").GetComponent<tk2dButton>().enabled = true;
-      // ctr runs 1 to 3 to pick packet[0..2]; at 4 it is reset to 0 and no sprite is set, so that
-      // press leaves the current shape showing.
+      // ctr runs 1 to 3 to pick packet[0..2]; the fourth press wraps it to 1 and shows packet[0].
       if(GameManager.Instance.ctr==1)
 {
     GameObject.Find("packetobj").GetComponent<SpriteRenderer>().sprite=packet[0];
@@ -52,7 +51,8 @@ if(GameManager.Instance.ctr==3)
         
         if(GameManager.Instance.ctr==4)
         {
-            GameManager.Instance.ctr=0;
+            GameManager.Instance.ctr=1;
+            GameObject.Find("packetobj").GetComponent<SpriteRenderer>().sprite=packet[0];
         }
         
         
@@ -105,7 +105,8 @@ if(GameManager.Instance.ctr2==3)
    
         if(GameManager.Instance.ctr2==4)
         {
-            GameManager.Instance.ctr2=0;
+            GameManager.Instance.ctr2=1;
+            GameObject.Find("flavourobj").GetComponent<SpriteRenderer>().sprite=flavour[0];
         }
 
     }

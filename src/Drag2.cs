@@ -170,7 +170,7 @@ public class Drag2 : MonoBehaviour
 					GameObject.Find("corncobcover").GetComponent<corncobcover>().StartCoroutine("loadlevel");
 				}
 			}
-			else if (sub < 0)
+			else if (sub < 0 && Mathf.Abs(location.y - prevy) >= 0.3f)
 			{
 				GameManager.Instance.corncob += 1;
 				Debug.Log("less dn 0");

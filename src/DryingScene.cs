@@ -78,6 +78,8 @@ public class DryingScene : MonoBehaviour
 			GameObject.Find ("TaskSound").GetComponent<AudioSource> ().Play ();
 
 			GameObject.Find("goodwork").GetComponent<AudioSource>().Play();
+			GameObject.Find("spi").GetComponent<ParticleSystem>().Play();
+			GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
 			// The second leg moves the corn on to x 10.23 over the same 7 seconds.
 			iTween.MoveTo (GameObject.Find("corn"), iTween.Hash ("x", 10.23f, "time", 7f, "easetype", iTween.EaseType.linear, "islinear", true));
 			for (int i = 0; i <= 15; i++) {
@@ -143,6 +145,8 @@ public class DryingScene : MonoBehaviour
 
 			GameObject.Find ("TaskSound").GetComponent<AudioSource> ().Play ();
 			GameObject.Find("goodwork").GetComponent<AudioSource>().Play();
+			GameObject.Find("spi").GetComponent<ParticleSystem>().Play();
+			GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
 			iTween.MoveTo (GameObject.Find("corn"), iTween.Hash ("x", 10.23f, "time", 7f, "easetype", iTween.EaseType.linear, "islinear", true));
 			for (int i = 0; i <= 15; i++) {
 				iTween.RotateBy (GameObject.Find ("Gear ("+i+")"), iTween.Hash ("z", -45f, "speed", 200f, "looptype", iTween.LoopType.loop,"easetype",iTween.EaseType.linear));
@@ -166,7 +170,7 @@ public class DryingScene : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Third handle; unlike the others it also plays the spi and Gud effects when it is the one
+	/// Third handle; like the others it plays the spi and Gud effects when it is the one
 	/// that reaches 3.
 	/// </summary>
 	IEnumerator onhandle3()

@@ -52,7 +52,7 @@ public class ExitDialog : MonoBehaviour {
 		exitcheck = true;
 	}
 	/// <summary>
-	/// Hides the dialog but, unlike BtnNo, leaves privacybtn and exitcheck alone.
+	/// Hides the dialog and turns the menu buttons back on but, unlike BtnNo, leaves exitcheck alone.
 	/// </summary>
 	void BtnRate()
 	{
@@ -60,5 +60,6 @@ public class ExitDialog : MonoBehaviour {
 		iTween.MoveTo (gameObject, iTween.Hash ("position", new Vector3 (10f, 0f, 0f), "easeType", iTween.EaseType.easeOutQuad, "time", 0.3f, "oncomplete", string.Empty, "oncompletetarget", gameObject));
 		GameObject.Find ("Play").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("Rate us").GetComponent<tk2dButton> ().enabled = true;
+		GameObject.Find ("privacybtn").GetComponent<tk2dButton> ().enabled = true;
 	}
 }

@@ -61,7 +61,7 @@ public class ShowImage : MonoBehaviour {
 
 	public void addbutton()
 	{
-		Analytics.LogEvent("The People Who Press Install Button","Cross Button Press",1);
+		Analytics.LogEvent("The People Who Press Install Button","Install Button Press",1);
 		imageToDisplay.transform.DOLocalMove (new Vector3 (-11112.95f, -1.66f, 1f), 0.7f,false).SetDelay (0.2f).SetEase (Ease.OutBack).OnComplete (() =>
 		{
 		});

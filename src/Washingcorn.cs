@@ -63,6 +63,8 @@ public class Washingcorn : MonoBehaviour {
 			GameObject.Find ("waterpart").GetComponent<ParticleSystem> ().Stop ();
 			GameObject.Find ("watersound").GetComponent<AudioSource> ().Stop ();
 			yield return new WaitForSeconds (1f);
+			GameObject.Find ("spi").GetComponent<ParticleSystem> ().Play ();
+			GameObject.Find ("Gud").GetComponent<ParticleSystem> ().Play ();
 			GameObject.Find ("TaskSound").GetComponent<AudioSource> ().Play ();
 			GameObject.Find ("goodwork").GetComponent<AudioSource> ().Play ();
 			// Second leg: the corn leaves toward x 10.23 over another 7 seconds while the gears
@@ -116,6 +118,8 @@ public class Washingcorn : MonoBehaviour {
 			GameObject.Find ("waterpart").GetComponent<ParticleSystem> ().Stop ();
 			GameObject.Find ("watersound").GetComponent<AudioSource> ().Stop ();
 			yield return new WaitForSeconds (1f);
+			GameObject.Find ("spi").GetComponent<ParticleSystem> ().Play ();
+			GameObject.Find ("Gud").GetComponent<ParticleSystem> ().Play ();
 			GameObject.Find ("TaskSound").GetComponent<AudioSource> ().Play ();
 			GameObject.Find ("goodwork").GetComponent<AudioSource> ().Play ();
 			iTween.MoveTo (GameObject.Find ("corn"), iTween.Hash ("x", 10.23f, "time", 7f, "easetype", iTween.EaseType.linear, "islinear", true));
@@ -134,7 +138,7 @@ public class Washingcorn : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Handler for the third tap; it alone also plays the "spi" and "Gud" particles at the praise
+	/// Handler for the third tap; like the others it plays the "spi" and "Gud" particles at the praise
 	/// moment.
 	/// </summary>
 	IEnumerator onhandle3(){

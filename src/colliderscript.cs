@@ -451,7 +451,7 @@ public class colliderscript : MonoBehaviour
                 iTween.MoveTo(gameObject, iTween.Hash("x", 6.66f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
                 GameObject.Find("TaskSound").GetComponent<AudioSource>().Play();
                 GameObject.Find("goodwork").GetComponent<AudioSource>().Play();
-                iTween.MoveTo(GameObject.Find("Next"), iTween.Hash("x", 4.37f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
+                iTween.MoveTo(GameObject.Find("Next"), iTween.Hash("x", 4.07f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
             }
         }
 
@@ -466,7 +466,7 @@ public class colliderscript : MonoBehaviour
             {
                 gameObject.GetComponent<BoxCollider>().enabled = false;
                 iTween.MoveTo(gameObject, iTween.Hash("x", 6.66f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
-                iTween.MoveTo(GameObject.Find("Next"), iTween.Hash("x", 4.37f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
+                iTween.MoveTo(GameObject.Find("Next"), iTween.Hash("x", 4.07f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
                 GameObject.Find("TaskSound").GetComponent<AudioSource>().Play();
                 GameObject.Find("goodwork").GetComponent<AudioSource>().Play();
             }

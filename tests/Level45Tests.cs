@@ -22,11 +22,14 @@ public class Level45Tests
     }
 
     [Fact]
-    public void TheColourFollowsPacketAndTintAndIsNoneWithoutAPacket()
+    public void TheColourFollowsPacketAndTintAndAFourthPressStartsEachCycleAgain()
     {
-        string output = Run.Player("wait 2.1\ntap Packet\ntap Packet\ntap Packet\ntap Packet\ntap Colors\nlook packetobj\n"
-            + "tap Packet\ntap Packet\ntap Colors\nlook packetobj\ntap Packet\ntap Colors\nlook packetobj\n", screen: 15);
-        Assert.Matches(@"packetobj: .*\(packet 3\)[\s\S]*packetobj: .*\(color 5\)[\s\S]*packetobj: .*\(color 9\)", output);
+        string output = Run.Player("wait 2.1\ntap Packet\ntap Packet\ntap Packet\ntap Packet\nlook packetobj\ntap Colors\nlook packetobj\n"
+            + "tap Packet\ntap Colors\nlook packetobj\ntap Flavour\ntap Flavour\ntap Flavour\ntap Flavour\nlook flavourobj\ntap Go\nwait 3.5\nlook packetsp\n", screen: 15);
+        Assert.Matches(@"packetobj: .*\(packet 1\)\s+\S+ particles Gud play\s+packetobj: .*\(color 1\)[\s\S]*packetobj: .*\(color 5\)", output);
+        Assert.Contains("flavourobj: active, at (0, 0, 0), scale (1, 1, 1), sprite on (flavour 1)", output);
+        Assert.Contains("packetsp: active, at (-2.23, 0, 0)", output);
+        Assert.Contains("particles caramelpart play", output);
     }
 
     [Fact]

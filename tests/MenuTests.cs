@@ -43,7 +43,7 @@ public class MenuTests
             + "key escape\nwait 0.5\ntap Rate\nwait 0.5\nlook ExitDialog\nlook Play\nlook privacybtn\nkey escape\nwait 0.5\ntap Yes\nlook Play\n");
         Assert.Matches(@"ExitDialog: active, at \(0, 0, 0\).*\s+Play: .*button off\s+privacybtn: .*button off", output);
         Assert.Matches(@"ExitDialog: active, at \(10, 0, 0\).*\s+privacybtn: .*button on", output);
-        Assert.Matches(@"ExitDialog: active, at \(10, 0, 0\).*\s+Play: .*button on\s+privacybtn: .*button off", output);
+        Assert.Matches(@"ExitDialog: active, at \(10, 0, 0\).*\s+Play: .*button on\s+privacybtn: .*button on", output);
         Assert.EndsWith("the game quits\n", output);
     }
 

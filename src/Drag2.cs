@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Class comment: handles vertical swipes on the cob; each accepted swipe advances
+/// Handles vertical swipes on the cob; each accepted swipe advances
 /// GameManager.Instance.corncob by one and plays steps 1 to 8, step 8 starting the level load.
 /// </summary>
 [RequireComponent(typeof(BoxCollider))]

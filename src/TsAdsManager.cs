@@ -78,13 +78,11 @@ public class TsAdsManager : MonoBehaviour
 
     public void InitializeUnityAds()
     {
-        string ids = null;
-        ids = AndroidUnityIDLoc;
         if (Advertisement.isSupported)
         {
             // Passing false turns off test mode. Platforms without Unity Ads support skip
             // initialisation.
-            Advertisement.Initialize(ids, false);
+            Advertisement.Initialize(AndroidUnityIDLoc, false);
         }
     }
 

@@ -230,7 +230,7 @@ namespace Stubs
         static Vector3 Pixels(Vector3 world)
         {
             Vector3 camera = Camera.main.transform.position;
-            return new Vector3((world.x - camera.x) * 100, (world.y - camera.y) * 100, 0);
+            return new Vector3((world.x - camera.x) * Camera.PixelsPerUnit, (world.y - camera.y) * Camera.PixelsPerUnit, 0);
         }
 
         /// <summary>Active, its BoxCollider (if any) on, and within the camera's view.</summary>

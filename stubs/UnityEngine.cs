@@ -176,11 +176,12 @@ namespace UnityEngine
     public sealed class Camera : Behaviour
     {
         public float aspect = 1.5f;
+        internal const float PixelsPerUnit = 100;
 
         public static Camera main => Engine.Lookup("Main Camera")?.GetComponent<Camera>();
 
-        /// <summary>100 pixels to a scene unit around the camera's position.</summary>
-        public Vector3 ScreenToWorldPoint(Vector3 point) => transform.position + new Vector3(point.x / 100, point.y / 100, point.z);
+        /// <summary>PixelsPerUnit pixels to a scene unit around the camera's position.</summary>
+        public Vector3 ScreenToWorldPoint(Vector3 point) => transform.position + new Vector3(point.x / PixelsPerUnit, point.y / PixelsPerUnit, point.z);
     }
 
     public enum KeyCode { Escape }
